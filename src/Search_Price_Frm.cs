@@ -173,7 +173,7 @@ namespace Reception
             this.MaximizeBox = false;
             this.Name = "Search_Price_Frm";
             this.StartPosition = FormStartPosition.CenterScreen;
-            this.Text = "جستجو نـمونه بردار";
+            this.Text = "جستجو تـعرفه ها";
             this.Load += new EventHandler(this.Search_Doctor_Frm_Load);
             this.panel1.ResumeLayout(false);
             this.panel1.PerformLayout();
