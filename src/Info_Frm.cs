@@ -104,8 +104,8 @@ namespace Reception
             this.label1.Font = new Font("B Nazanin", 18F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(178)));
             this.label1.ForeColor = Color.Yellow;
             this.label1.Name = "label1";
-            this.label1.RightToLeft = RightToLeft.Yes;
             this.label1.TabIndex = 1;
+            this.label1.TextAlign = ContentAlignment.MiddleRight;
             // 
             // Gridview_Info
             // 
