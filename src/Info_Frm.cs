@@ -24,7 +24,7 @@ namespace Reception
             this.headers = headers;
         }
 
-        protected ConnectDb dbs = new ConnectDb();
+        ConnectDb dbs = new ConnectDb();
         string sql;
         string[] headers;
 
@@ -42,9 +42,22 @@ namespace Reception
             refresh();
         }
 
+        /// <summary>
+        /// Adds the new row that the user fills in the grid. The grid's own last line for new rows
+        /// is off: under Mono, leaving it when a table is bound throws.
+        /// </summary>
+        private void btn_new_Click(object sender, EventArgs e)
+        {
+            DataTable table = (DataTable)Gridview_Info.DataSource;
+            table.Rows.Add(table.NewRow());
+            Gridview_Info.CurrentCell = Gridview_Info.Rows[Gridview_Info.Rows.Count - 1].Cells[1];
+            Gridview_Info.BeginEdit(true);
+        }
+
         private void btn_save_Click(object sender, EventArgs e)
         {
             Gridview_Info.EndEdit();
+            BindingContext[Gridview_Info.DataSource].EndCurrentEdit();
             try
             {
                 dbs.connect();
@@ -66,6 +79,7 @@ namespace Reception
         private Panel panel1;
         private Label label1;
         protected DataGridView Gridview_Info;
+        protected Button btn_new;
         protected Button btn_save;
         protected Label lbl_total;
 
@@ -83,6 +97,7 @@ namespace Reception
             this.panel1 = new Panel();
             this.label1 = new Label();
             this.Gridview_Info = new DataGridView();
+            this.btn_new = new Button();
             this.btn_save = new Button();
             this.lbl_total = new Label();
             this.panel1.SuspendLayout();
@@ -109,6 +124,7 @@ namespace Reception
             // 
             // Gridview_Info
             // 
+            this.Gridview_Info.AllowUserToAddRows = false;
             this.Gridview_Info.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             this.Gridview_Info.BackgroundColor = Color.FromArgb(224, 224, 224);
             this.Gridview_Info.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
@@ -117,6 +133,17 @@ namespace Reception
             this.Gridview_Info.RightToLeft = RightToLeft.Yes;
             this.Gridview_Info.Size = new Size(892, 400);
             this.Gridview_Info.TabIndex = 2;
+            // 
+            // btn_new
+            // 
+            this.btn_new.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+            this.btn_new.Location = new Point(110, 463);
+            this.btn_new.Name = "btn_new";
+            this.btn_new.Size = new Size(100, 28);
+            this.btn_new.TabIndex = 5;
+            this.btn_new.Text = "ردیف جدید";
+            this.btn_new.UseVisualStyleBackColor = true;
+            this.btn_new.Click += new EventHandler(this.btn_new_Click);
             // 
             // btn_save
             // 
@@ -145,6 +172,7 @@ namespace Reception
             this.BackColor = Color.White;
             this.ClientSize = new Size(900, 497);
             this.Controls.Add(this.lbl_total);
+            this.Controls.Add(this.btn_new);
             this.Controls.Add(this.btn_save);
             this.Controls.Add(this.Gridview_Info);
             this.Controls.Add(this.panel1);

@@ -9,7 +9,7 @@ namespace Reception
         public Report_Frm(string title, string sql, string[] headers) : base(title, sql, headers)
         {
             Gridview_Info.ReadOnly = true;
-            Gridview_Info.AllowUserToAddRows = false;
+            btn_new.Visible = false;
             Gridview_Info.AllowUserToDeleteRows = false;
             btn_save.Visible = false;
         }

@@ -93,15 +93,25 @@ public class ReceptionTests
         return seen;
     }
 
+    /// <summary>Presses the new row button and types values into the row's cells from the second on.</summary>
+    static DataGridViewRow NewRow(Form screen, params string[] values)
+    {
+        Ui.Click(screen, "btn_new");
+        Ui.Grid(screen).EndEdit();
+        DataGridViewRow row = Ui.Grid(screen).CurrentRow;
+        for (int i = 0; i < values.Length; i++) row.Cells[i + 1].Value = values[i];
+        return row;
+    }
+
     [Fact]
     public void InfoScreen_SavedReceptionistCanLogIn()
     {
         Recepter_Frm screen = new Recepter_Frm();
         screen.Show();
         Assert.Equal("نام کاربری", Ui.Grid(screen).Columns[5].HeaderText);
-        ((DataTable)Ui.Grid(screen).DataSource).Rows.Add(null, "R2", "مریم", "احمدی", null, "maryam", "1234");
+        DataGridViewRow row = NewRow(screen, "R2", "مریم", "احمدی", null, "maryam", "1234");
         Assert.False(Ui.Message(() => Ui.Click(screen, "btn_save")));
-        Assert.NotEqual(DBNull.Value, Ui.Grid(screen).Rows.Cast<DataGridViewRow>().Last().Cells[0].Value);
+        Assert.IsType<int>(Ui.Grid(screen).Rows[row.Index].Cells[0].Value);
         screen.Close();
 
         Login_Frm login = new Login_Frm();
@@ -116,10 +126,9 @@ public class ReceptionTests
     {
         Doctor_Frm screen = new Doctor_Frm();
         screen.Show();
-        DataTable table = (DataTable)Ui.Grid(screen).DataSource;
-        table.Rows.Add(null, "", "حسن");
+        DataGridViewRow row = NewRow(screen, "", "حسن");
         Assert.True(Ui.Message(() => Ui.Click(screen, "btn_save")));
-        Assert.Equal(DataRowState.Added, table.Rows[table.Rows.Count - 1].RowState);
+        Assert.Equal(new object[] { "", "حسن" }, new[] { row.Cells[1].Value, row.Cells[2].Value });
         Assert.Empty(Ui.Sql("Select * From Doctor Where name = N'حسن'").Rows);
         screen.Close();
     }
