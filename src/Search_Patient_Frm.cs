@@ -3,6 +3,7 @@ namespace Reception
     using Reception.Properties;
     using System;
     using System.ComponentModel;
+    using System.Data;
     using System.Drawing;
     using System.Windows.Forms;
 
@@ -182,7 +183,11 @@ namespace Reception
             this.dbs.connect();
             // Filters on every keystroke by substring in the id, last name or disease. An empty
             // box matches all rows with a value in any of those columns.
-            this.Gridview_Patient.DataSource = this.dbs.select("Select * From Patient Where sh_bimar Like N'%" + text + "%' or lname Like N'%" + text + "%' or bimari Like N'%" + text + "%'");
+            // The found rows replace those of the bound table, so the grid keeps the columns as
+            // refresh set them; a new data source would make them anew.
+            DataTable table = (DataTable) this.Gridview_Patient.DataSource;
+            table.Clear();
+            table.Merge(this.dbs.select("Select * From Patient Where sh_bimar Like N'%" + text + "%' or lname Like N'%" + text + "%' or bimari Like N'%" + text + "%'"));
             this.dbs.disconnect();
         }
     }

@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
@@ -44,7 +45,11 @@ namespace Reception
             dbs.connect();
             // Only name is searched. Quotes are doubled so they stay inside the literal, and empty
             // text lists every row.
-            Gridview_Price.DataSource = dbs.select("Select * From Price Where name Like N'%" + txt_search.Text.Replace("'", "''") + "%'");
+            // The found rows replace those of the bound table, so the grid keeps the columns as
+            // refresh set them; a new data source would make them anew.
+            DataTable table = (DataTable)Gridview_Price.DataSource;
+            table.Clear();
+            table.Merge(dbs.select("Select * From Price Where name Like N'%" + txt_search.Text.Replace("'", "''") + "%'"));
             dbs.disconnect();
         }
         private void Search_Doctor_Frm_Load(object sender, EventArgs e)

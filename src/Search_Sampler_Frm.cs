@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
@@ -52,7 +53,11 @@ namespace Reception
             // ab''c. An empty box matches every row through '%%'.
             string search = txt_search.Text.Replace("'", "''");
             dbs.connect();
-            Gridview_Sampler.DataSource = dbs.select("Select * From Sampler Where sh_doctor Like N'%" + search + "%'" + " "+"or lname Like N'%"+ search + "%'");
+            // The found rows replace those of the bound table, so the grid keeps the columns as
+            // refresh set them; a new data source would make them anew.
+            DataTable table = (DataTable)Gridview_Sampler.DataSource;
+            table.Clear();
+            table.Merge(dbs.select("Select * From Sampler Where sh_doctor Like N'%" + search + "%'" + " "+"or lname Like N'%"+ search + "%'"));
             dbs.disconnect();
         }
         private void Search_Doctor_Frm_Load(object sender, EventArgs e)

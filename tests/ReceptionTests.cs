@@ -52,7 +52,7 @@ public class ReceptionTests
     {
         Ui.Sql("Insert Into Patient (sh_bimar, name, lname, bime, bimari) Values ('P1', N'علی', N'O''Neil', N'تامین', N'دیابت')");
         Search_Patient_Frm picker = new Search_Patient_Frm();
-        Assert.Equal(new object[] { "شناسه بیمار", 1 }, Pick(picker, 1, "O'Ne", "P1"));
+        Assert.Equal(new object[] { "شناسه بیمار", 1, "شناسه بیمار", 6 }, Pick(picker, 1, "O'Ne", "P1"));
         Assert.Equal(new[] { "P1", "علی O'Neil", "تامین", "دیابت" }, new[] { picker.sh_bimar, picker.name, picker.bime, picker.bimari });
     }
 
@@ -61,7 +61,7 @@ public class ReceptionTests
     {
         Ui.Sql("Insert Into Sampler (sh_doctor, name, lname, takhasos) Values ('S1', N'رضا', N'D''Amato', N'پاتولوژی')");
         Search_Sampler_Frm picker = new Search_Sampler_Frm();
-        Assert.Equal(new object[] { "تخصص", 1 }, Pick(picker, 7, "D'Am", "S1"));
+        Assert.Equal(new object[] { "تخصص", 1, "تخصص", 5 }, Pick(picker, 7, "D'Am", "S1"));
         Assert.Equal(new[] { "S1", "رضا D'Amato" }, new[] { picker.sh_sampler, picker.name });
     }
 
@@ -70,22 +70,25 @@ public class ReceptionTests
     {
         Ui.Sql("Insert Into Price (sh_price, name, price) Values ('T1', N'قند خون''ناشتا', 45000)");
         Search_Price_Frm picker = new Search_Price_Frm();
-        Assert.Equal(new object[] { "قیمت تعرفه", 1 }, Pick(picker, 3, "خون'نا", "T1"));
+        Assert.Equal(new object[] { "قیمت تعرفه", 1, "قیمت تعرفه", 4 }, Pick(picker, 3, "خون'نا", "T1"));
         Assert.Equal(new[] { "45000", "قند خون'ناشتا" }, new[] { picker.price, picker.name });
     }
 
     /// <summary>
     /// Shows the picker as Reception_Frm does, types search and picks sh; returns the header of
-    /// column before the search and the number of rows that the search leaves.
+    /// column before the search, then the number of rows, that header and the number of visible
+    /// columns after it.
     /// </summary>
     static object[] Pick<T>(T picker, int column, string search, string sh) where T : Form
     {
-        object[] seen = new object[2];
+        object[] seen = new object[4];
         Ui.When<T>(frm =>
         {
             seen[0] = Ui.Grid(frm).Columns[column].HeaderText;
             Ui.Type(frm, "txt_search", search);
             seen[1] = Ui.Grid(frm).Rows.Count;
+            seen[2] = Ui.Grid(frm).Columns[column].HeaderText;
+            seen[3] = Ui.Grid(frm).Columns.Cast<DataGridViewColumn>().Count(c => c.Visible);
             Ui.Pick(frm, sh);
         });
         Ui.ShowDialog(picker);
