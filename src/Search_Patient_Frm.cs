@@ -132,7 +132,7 @@ namespace Reception
             base.Name = "Search_Patient_Frm";
             base.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "جستجو بـیمار";
-            base.Load += new EventHandler(this.Search_Doctor_Frm_Load);
+            base.Load += new EventHandler(this.Search_Patient_Frm_Load);
             this.panel1.ResumeLayout(false);
             this.panel1.PerformLayout();
             ((ISupportInitialize) this.pictureBox1).EndInit();
@@ -170,7 +170,7 @@ namespace Reception
             this.Gridview_Patient.Columns[11].Width = 150;
         }
 
-        private void Search_Doctor_Frm_Load(object sender, EventArgs e)
+        private void Search_Patient_Frm_Load(object sender, EventArgs e)
         {
             this.refresh();
         }

@@ -52,7 +52,7 @@ namespace Reception
             table.Merge(dbs.select("Select * From Price Where name Like N'%" + txt_search.Text.Replace("'", "''") + "%'"));
             dbs.disconnect();
         }
-        private void Search_Doctor_Frm_Load(object sender, EventArgs e)
+        private void Search_Price_Frm_Load(object sender, EventArgs e)
         {
             refresh();
         }
@@ -179,7 +179,7 @@ namespace Reception
             this.Name = "Search_Price_Frm";
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "جستجو تـعرفه ها";
-            this.Load += new EventHandler(this.Search_Doctor_Frm_Load);
+            this.Load += new EventHandler(this.Search_Price_Frm_Load);
             this.panel1.ResumeLayout(false);
             this.panel1.PerformLayout();
             ((ISupportInitialize)(this.pictureBox1)).EndInit();

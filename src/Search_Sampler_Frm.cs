@@ -60,7 +60,7 @@ namespace Reception
             table.Merge(dbs.select("Select * From Sampler Where sh_doctor Like N'%" + search + "%'" + " "+"or lname Like N'%"+ search + "%'"));
             dbs.disconnect();
         }
-        private void Search_Doctor_Frm_Load(object sender, EventArgs e)
+        private void Search_Sampler_Frm_Load(object sender, EventArgs e)
         {
             refresh();
         }
@@ -188,7 +188,7 @@ namespace Reception
             this.Name = "Search_Sampler_Frm";
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "جستجو نـمونه بردار";
-            this.Load += new EventHandler(this.Search_Doctor_Frm_Load);
+            this.Load += new EventHandler(this.Search_Sampler_Frm_Load);
             this.panel1.ResumeLayout(false);
             this.panel1.PerformLayout();
             ((ISupportInitialize)(this.pictureBox1)).EndInit();
