@@ -57,7 +57,7 @@ namespace Reception
             refresh();
         }
 
-        private void Gridview_Sampler_DoubleClick(object sender, EventArgs e)
+        private void Gridview_Price_DoubleClick(object sender, EventArgs e)
         {
             // Returns without setting price or name when the grid has no current row.
             if (Gridview_Price.CurrentRow == null) return;
@@ -141,7 +141,7 @@ namespace Reception
             this.Gridview_Price.RightToLeft = RightToLeft.Yes;
             this.Gridview_Price.Size = new Size(470, 255);
             this.Gridview_Price.TabIndex = 23;
-            this.Gridview_Price.DoubleClick += new EventHandler(this.Gridview_Sampler_DoubleClick);
+            this.Gridview_Price.DoubleClick += new EventHandler(this.Gridview_Price_DoubleClick);
             // 
             // pictureBox2
             // 
